@@ -21,21 +21,21 @@ public class AR_QUALITY : MonoBehaviour
             Speed.interactable = false;
             Standart.interactable = true;
             Quality.interactable = true;
-            CameraDevice.Instance.GetVideoMode(CameraDevice.CameraDeviceMode.MODE_OPTIMIZE_SPEED);
+            CameraDevice.Instance.SelectVideoMode(CameraDevice.CameraDeviceMode.MODE_OPTIMIZE_SPEED);
         }
         else if (Setting == 0)
         {
             Speed.interactable = true;
             Standart.interactable = false;
             Quality.interactable = true;
-            CameraDevice.Instance.GetVideoMode(CameraDevice.CameraDeviceMode.MODE_DEFAULT);
+            CameraDevice.Instance.SelectVideoMode(CameraDevice.CameraDeviceMode.MODE_DEFAULT);
         }
         else if (Setting == 2) 
         {
             Speed.interactable = true;
             Standart.interactable = true;
             Quality.interactable = false;
-            CameraDevice.Instance.GetVideoMode(CameraDevice.CameraDeviceMode.MODE_OPTIMIZE_QUALITY);
+            CameraDevice.Instance.SelectVideoMode(CameraDevice.CameraDeviceMode.MODE_OPTIMIZE_QUALITY);
         }
     }
 
@@ -46,7 +46,7 @@ public class AR_QUALITY : MonoBehaviour
     public void Speed_AR()
     {
         Setting = 1;
-        CameraDevice.Instance.GetVideoMode(CameraDevice.CameraDeviceMode.MODE_OPTIMIZE_SPEED);
+        CameraDevice.Instance.SelectVideoMode(CameraDevice.CameraDeviceMode.MODE_OPTIMIZE_SPEED);
         Speed.interactable = false;
         Standart.interactable = true;
         Quality.interactable = true;
@@ -58,7 +58,7 @@ public class AR_QUALITY : MonoBehaviour
     public void Standart_AR()
     {
         Setting = 0;
-        CameraDevice.Instance.GetVideoMode(CameraDevice.CameraDeviceMode.MODE_DEFAULT);
+        CameraDevice.Instance.SelectVideoMode(CameraDevice.CameraDeviceMode.MODE_DEFAULT);
         Speed.interactable = true;
         Standart.interactable = false;
         Quality.interactable = true;
@@ -68,7 +68,7 @@ public class AR_QUALITY : MonoBehaviour
     public void Quality_AR() 
     {
         Setting = 2;
-        CameraDevice.Instance.GetVideoMode(CameraDevice.CameraDeviceMode.MODE_OPTIMIZE_QUALITY);
+        CameraDevice.Instance.SelectVideoMode(CameraDevice.CameraDeviceMode.MODE_OPTIMIZE_QUALITY);
         Speed.interactable = true;
         Standart.interactable = true;
         Quality.interactable = false;

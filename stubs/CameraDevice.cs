@@ -21,9 +21,9 @@ namespace Vuforia
 
         public static readonly CameraDevice Instance = new CameraDevice();
 
-        public void GetVideoMode(CameraDeviceMode mode)
+        public void SelectVideoMode(CameraDeviceMode mode)
         {
-            Console.WriteLine("CameraDevice.GetVideoMode: " + mode);
+            Console.WriteLine("CameraDevice.SelectVideoMode: " + mode);
         }
 
         public void SetFocusMode(FocusMode mode)

@@ -39,16 +39,16 @@ public class JobTests
     }
 
     [Fact]
-    public void CameraQualityIsAskedOfTheCameraHighlightedAndSaved()
+    public void CameraQualityIsSelectedOnTheCameraHighlightedAndSaved()
     {
         Scene scene = StartScene();
         AR_QUALITY quality = (AR_QUALITY)scene.Scripts["AR_QUALITY"];
-        Assert.Contains("CameraDevice.GetVideoMode: MODE_DEFAULT", Lines());
+        Assert.Contains("CameraDevice.SelectVideoMode: MODE_DEFAULT", Lines());
         Assert.Equal(new[] { true, false, true }, Interactable(quality.Speed, quality.Standart, quality.Quality));
 
         scene.Fire("AR_QUALITY.Speed_AR");
 
-        Assert.Equal("CameraDevice.GetVideoMode: MODE_OPTIMIZE_SPEED", Lines().Last());
+        Assert.Equal("CameraDevice.SelectVideoMode: MODE_OPTIMIZE_SPEED", Lines().Last());
         Assert.Equal(new[] { false, true, true }, Interactable(quality.Speed, quality.Standart, quality.Quality));
         Assert.Equal(1, PlayerPrefs.GetInt("SettingAR"));
     }
@@ -136,7 +136,7 @@ public class JobTests
         Assert.Equal(QualityLevel.Good, QualitySettings.currentLevel);
         Assert.Equal(new[] { true, false, true }, Interactable(graphics.FAST, graphics.GOOD, graphics.FANTASTIC));
         Assert.Equal(new[] { true, true, false }, Interactable(quality.Speed, quality.Standart, quality.Quality));
-        Assert.Equal("CameraDevice.GetVideoMode: MODE_OPTIMIZE_QUALITY", Lines().Last(line => line.Contains("GetVideoMode")));
+        Assert.Equal("CameraDevice.SelectVideoMode: MODE_OPTIMIZE_QUALITY", Lines().Last(line => line.Contains("SelectVideoMode")));
     }
 
     [Fact]
@@ -152,7 +152,7 @@ public class JobTests
         AR_QUALITY quality = (AR_QUALITY)scene.Scripts["AR_QUALITY"];
         Assert.Equal(QualityLevel.Good, QualitySettings.currentLevel);
         Assert.All(Interactable(graphics.FAST, graphics.GOOD, graphics.FANTASTIC, quality.Speed, quality.Standart, quality.Quality), Assert.True);
-        Assert.DoesNotContain(Lines(), line => line.Contains("GetVideoMode"));
+        Assert.DoesNotContain(Lines(), line => line.Contains("SelectVideoMode"));
     }
 
     [Fact]
